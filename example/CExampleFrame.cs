@@ -7,7 +7,7 @@ using IXRIRIO.CDTM373x_6;
 
 namespace ExampleFrame
 {
-	/// <summary>Registers the DTM, creates it and its control from the registry, shows the control; /u unregisters.</summary>
+	/// <summary>Registers the DTM, creates it and its control as a frame does; /u unregisters.</summary>
 	static class CExampleFrame
 	{
 		[STAThread]
