@@ -1,4 +1,4 @@
-// Stands in for the FDT frame application: it does the frame's part in the jobs and no more.
+// Stands in for the FDT frame application: it does only the frame's part.
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;

@@ -8,7 +8,7 @@ using IXRIRIO.CDTM373x_6;
 
 namespace DTM373x6.Tests
 {
-	/// <summary>One test a job, through the classes of src/.</summary>
+	/// <summary>Registers, creates and shows the DTM as the frame does.</summary>
 	public class CDTM373x6Tests
 	{
 		[Fact]
